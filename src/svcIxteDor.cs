@@ -422,7 +422,7 @@ namespace IxteDor
 
         /// <summary>
         /// Numeric fields use Convert.ToDecimal with the current culture, so the decimal separator
-        /// depends on machine settings. Field index 17 is parsed but never passed on.
+        /// depends on machine settings.
         /// </summary>
         private string CreateOperation(string sAPIKey, string[] strParams)
         {
@@ -449,10 +449,8 @@ namespace IxteDor
                 string strImageData = strParams.Length > 17 && strParams[17] != null ? strParams[17] : "";
                 string strAnswer01 = strParams.Length > 18 && strParams[18] != null ? strParams[18] : "";
 
-                // The argument after dMultiple is the configured timer value, not a field from the
-                // line.
                 wsAPI.CreateOperation(sAPIKey, strOperationNo, dJobNum, strDescription, strJobText, strDATextField, strJobNoTextField, dProjectNum,
-                   dDepartmentNum, dLocationNum, dGroupNum, dEmployeeGroupNum, boolUseCost, boolUseWeight, boolChargable, strNoOfPersonnel, dMultiple, sTimer, strAnswer01);
+                   dDepartmentNum, dLocationNum, dGroupNum, dEmployeeGroupNum, boolUseCost, boolUseWeight, boolChargable, strNoOfPersonnel, dMultiple, strImageData, strAnswer01);
                 sEmployee = "OK";
             }
             catch (Exception exc)
