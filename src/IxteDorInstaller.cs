@@ -39,8 +39,10 @@ namespace IxteDor
         {
             // This name must match ServiceName set in InitializeComponent, or the controller will
             // not find the installed service.
-            var sc = new ServiceController("IxteDor");
-            sc.Start();
+            using (var sc = new ServiceController("IxteDor"))
+            {
+                sc.Start();
+            }
         }
 
         #endregion

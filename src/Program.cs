@@ -27,11 +27,17 @@ namespace IxteDor
                     {
                         case "i":
                         case "install":
-                            SelfInstaller.InstallMe();
+                            if (!SelfInstaller.InstallMe())
+                            {
+                                Environment.ExitCode = 1;
+                            }
                             return;
                         case "u":
                         case "uninstall":
-                            SelfInstaller.UninstallMe();
+                            if (!SelfInstaller.UninstallMe())
+                            {
+                                Environment.ExitCode = 1;
+                            }
                             return;
                     }
                     return;

@@ -92,9 +92,8 @@ namespace IxteDor
         }
 
         /// <summary>
-        /// Each run imports every inbox file first and then writes the configured exports. The
-        /// timer is started again only after a run that finished without throwing; after a failure
-        /// polling stops until the service restarts.
+        /// Each run imports every inbox file first and then writes the configured exports. A run
+        /// that fails is logged to otherserror.csv, and the timer is started again after every run.
         /// </summary>
         private void m_mainTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -125,14 +124,14 @@ namespace IxteDor
             catch (Exception exc)
             {
                 m_timerTaskSuccess = false;
-                // Once rethrown on a System.Timers.Timer thread, this exception is swallowed by
-                // the timer, so the failure is neither reported nor retried.
-                throw new Exception("***Timer Elapsed--> " + exc.Message + "***");
+                // A System.Timers.Timer swallows an exception thrown here, so it is logged instead.
+                WriteOthersErrorsToLog(sErrorLogDirectory, "***Timer Elapsed--> " + exc.Message + "***");
             }
             finally
             {
-                // reenable the timer only if the run succeeded, otherwise leave it stopped
-                if (m_timerTaskSuccess == true)
+                // reenable the timer after every run, so a failed run is tried again on the next
+                // tick; OnStop leaves it null
+                if (m_mainTimer != null)
                 {
                     // Restarting here, rather than through AutoReset, times the next run from the
                     // end of this one.
@@ -215,11 +214,6 @@ namespace IxteDor
                         switch (arrLine[0].ToLower())
                         {
                             case "employee":
-                                // sEmployee carries over from the previous line. A line with an
-                                // unknown type therefore takes on the previous line's result: it
-                                // is removed as imported if that line succeeded, or logged as an
-                                // error if it failed, and the first line of a file is logged with
-                                // an empty status.
                                 sEmployee = CreateEmployee(strAPIKey, arrLine);
                                 break;
                             case "job":
@@ -230,6 +224,10 @@ namespace IxteDor
                                 break;
                             case "activity":
                                 sEmployee = CreateActivity(sAPIKey, arrLine);
+                                break;
+                            default:
+                                // a blank line or an unknown type fails and stays in the file
+                                sEmployee = "ERROR*Unknown record type";
                                 break;
 
                         }

@@ -41,6 +41,7 @@ namespace IxteDor.Tests
         [Theory]
         [InlineData(24, "maybe")]
         [InlineData(21, "not a date")]
+        [InlineData(0, "employe")]
         public void FailedLineIsLoggedAndStaysWhileTheGoodLineLeaves(int field, string value)
         {
             using (var run = new ServiceRun())
@@ -49,15 +50,32 @@ namespace IxteDor.Tests
                 fields[field] = value;
                 string bad = string.Join(";", fields);
                 string file = run.PathOf("Inbox/records.csv");
-                File.WriteAllLines(file, new[] { bad, "job;" + job });
+                File.WriteAllLines(file, new[] { bad, "job;" + job, bad });
                 run.Start();
 
                 string errorLog = run.PathOf("ErrorLog/errorlog.csv");
-                Assert.True(run.WaitFor(() => File.ReadAllLines(errorLog).Length >= 2 && File.ReadAllLines(file).Length == 1));
-                Assert.Equal(new[] { bad }, File.ReadAllLines(file));
-                Assert.Equal("ERROR: " + bad, File.ReadAllLines(errorLog)[0]);
-                Assert.StartsWith("ERROR MESSAGE: ", File.ReadAllLines(errorLog)[1]);
+                Assert.True(run.WaitFor(() => File.ReadAllLines(errorLog).Length >= 4 && File.ReadAllLines(file).Length == 2));
+                Assert.Equal(new[] { bad, bad }, File.ReadAllLines(file));
+                Assert.Equal("ERROR: " + bad, File.ReadAllLines(errorLog)[2]);
+                Assert.StartsWith("ERROR MESSAGE: ", File.ReadAllLines(errorLog)[3]);
                 Assert.Equal(new[] { job }, File.ReadAllLines(run.PathOf("api/Job.csv")));
+            }
+        }
+
+        [Fact]
+        public void FailedRunIsLoggedAndTriedAgainOnTheNextTick()
+        {
+            using (var run = new ServiceRun())
+            {
+                // a folder in place of errorlog.csv stands in for a log file that another program holds locked
+                Directory.CreateDirectory(run.PathOf("ErrorLog/errorlog.csv"));
+                string bad = "employee;" + employee.Replace("true", "maybe");
+                File.WriteAllLines(run.PathOf("Inbox/records.csv"), new[] { bad });
+                run.Start();
+
+                Assert.True(run.WaitFor(() => File.ReadAllText(run.PathOf("ErrorLog/otherserror.csv")).Contains("Timer Elapsed")));
+                Directory.Delete(run.PathOf("ErrorLog/errorlog.csv"));
+                Assert.True(run.WaitFor(() => File.ReadAllLines(run.PathOf("ErrorLog/errorlog.csv"))[0] == "ERROR: " + bad));
             }
         }
 
