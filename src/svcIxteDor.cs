@@ -191,7 +191,7 @@ namespace IxteDor
         {
             try
             {
-                string sEmployee = string.Empty;
+                string sResult = string.Empty;
 
                 // Every line is read into memory first so the file can be rewritten in place
                 // afterwards.
@@ -214,26 +214,26 @@ namespace IxteDor
                         switch (arrLine[0].ToLower())
                         {
                             case "employee":
-                                sEmployee = CreateEmployee(strAPIKey, arrLine);
+                                sResult = CreateEmployee(strAPIKey, arrLine);
                                 break;
                             case "job":
-                                sEmployee = CreateJob(sAPIKey, arrLine);
+                                sResult = CreateJob(sAPIKey, arrLine);
                                 break;
                             case "operation":
-                                sEmployee = CreateOperation(sAPIKey, arrLine);
+                                sResult = CreateOperation(sAPIKey, arrLine);
                                 break;
                             case "activity":
-                                sEmployee = CreateActivity(sAPIKey, arrLine);
+                                sResult = CreateActivity(sAPIKey, arrLine);
                                 break;
                             default:
                                 // a blank line or an unknown type fails and stays in the file
-                                sEmployee = "ERROR*Unknown record type";
+                                sResult = "ERROR*Unknown record type";
                                 break;
 
                         }
                         // Every non-OK result has the form "ERROR*message", and WriteErrorsToLog
                         // splits on that '*'.
-                        if (sEmployee == "OK")
+                        if (sResult == "OK")
                         {
                             // list of transfered curLines to be removed from the file
                             succeedTransfered.Add(curLine);
@@ -241,7 +241,7 @@ namespace IxteDor
                         else
                         {
                             // add to error list
-                            String errorLog = sEmployee + "#" + curLine;
+                            String errorLog = sResult + "#" + curLine;
                             error.Add(errorLog);
                         }
                     }
@@ -302,7 +302,7 @@ namespace IxteDor
         /// </summary>
         private string CreateEmployee(string sAPIKey, string[] strParams)
         {
-            string sEmployee = string.Empty;
+            string sResult = string.Empty;
 
             try
             {
@@ -355,13 +355,13 @@ namespace IxteDor
                 strMonHours, strMonText, strTueHours, strTueText, strWedHours, strWedText, strThuHours, strThuText, strFriHours, strFriText, strSatHours, strSatText, strSunHours, strSunText,
                 boolShowOnMobile);
 
-                sEmployee = "OK";
+                sResult = "OK";
             }
             catch (Exception exc)
             {
-                sEmployee = "ERROR*" + exc.Message;
+                sResult = "ERROR*" + exc.Message;
             }
-            return sEmployee;
+            return sResult;
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ namespace IxteDor
         /// </summary>
         private string CreateJob(string sAPIKey, string[] strParams)
         {
-            string sEmployee = string.Empty;
+            string sResult = string.Empty;
 
             try
             {
@@ -409,13 +409,13 @@ namespace IxteDor
                     strStartDate, iStdTimeHours, iStdTimeMinutes, strMonHours, strTueHours, strWedHours, strThuHours, strFriHours,
                     strSatHours, strSunHours, strAnswer01, strAnswer02, strAnswer03, strAnswer04, strAnswer05, strAnswer06, strAnswer07, strAnswer08,
                     strAnswer09, strAnswer10, strAnswer11, strAnswer12, strEmployeeGroupCode);
-                sEmployee = "OK";
+                sResult = "OK";
             }
             catch (Exception exc)
             {
-                sEmployee = "ERROR*" + exc.Message;
+                sResult = "ERROR*" + exc.Message;
             }
-            return sEmployee;
+            return sResult;
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace IxteDor
         /// </summary>
         private string CreateOperation(string sAPIKey, string[] strParams)
         {
-            string sEmployee = string.Empty;
+            string sResult = string.Empty;
 
             try
             {
@@ -449,13 +449,13 @@ namespace IxteDor
 
                 wsAPI.CreateOperation(sAPIKey, strOperationNo, dJobNum, strDescription, strJobText, strDATextField, strJobNoTextField, dProjectNum,
                    dDepartmentNum, dLocationNum, dGroupNum, dEmployeeGroupNum, boolUseCost, boolUseWeight, boolChargable, strNoOfPersonnel, dMultiple, strImageData, strAnswer01);
-                sEmployee = "OK";
+                sResult = "OK";
             }
             catch (Exception exc)
             {
-                sEmployee = "ERROR*" + exc.Message;
+                sResult = "ERROR*" + exc.Message;
             }
-            return sEmployee;
+            return sResult;
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace IxteDor
         /// </summary>
         private string CreateActivity(string sAPIKey, string[] strParams)
         {
-            string sEmployee = string.Empty;
+            string sResult = string.Empty;
 
             try
             {
@@ -480,13 +480,13 @@ namespace IxteDor
 
                 wsAPI.CreateActivity(sAPIKey, strActivityNo, dOperationNum, strDescription, strOperationText, strJobText, strDATextField,
                     strJobNoTextField, strEmployeeGroupNum, strHourlyCost);
-                sEmployee = "OK";
+                sResult = "OK";
             }
             catch (Exception exc)
             {
-                sEmployee = "ERROR*" + exc.Message;
+                sResult = "ERROR*" + exc.Message;
             }
-            return sEmployee;
+            return sResult;
         }
 
 
