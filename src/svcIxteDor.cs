@@ -61,7 +61,7 @@ namespace IxteDor
                 int iTimer = Convert.ToInt32(sTimer) * 1000;
 
                 m_mainTimer = new System.Timers.Timer();
-                m_mainTimer.Interval = (iTimer);
+                m_mainTimer.Interval = iTimer;
                 m_mainTimer.Elapsed += new System.Timers.ElapsedEventHandler(m_mainTimer_Elapsed);
                 // With AutoReset off the timer fires once per Start, so two runs never overlap;
                 // the Elapsed handler restarts it after each run.
@@ -318,7 +318,7 @@ namespace IxteDor
                 string strPayRateCode = strParams.Length > 10 && strParams[10] != null ? strParams[10] : "";
                 string strWS_Addr = strParams.Length > 11 && strParams[11] != null ? strParams[11] : "";
                 string strGroupCode = strParams.Length > 12 && strParams[12] != null ? strParams[12] : "";
-                string strAnswer01 = strParams.Length > 13 && strParams[13] != null ? strParams[13] : ""; ;
+                string strAnswer01 = strParams.Length > 13 && strParams[13] != null ? strParams[13] : "";
                 string strAnswer02 = strParams.Length > 14 && strParams[14] != null ? strParams[14] : "";
                 string strAnswer03 = strParams.Length > 15 && strParams[15] != null ? strParams[15] : "";
                 string strAnswer04 = strParams.Length > 16 && strParams[16] != null ? strParams[16] : "";
@@ -507,8 +507,6 @@ namespace IxteDor
                 {
                     Directory.CreateDirectory(sErrLogDir);
                 }
-                DateTime dtTime = DateTime.Now;
-                string sTime = dtTime.ToString();
                 string sFileName = "errorlog.csv";
                 // Appending with true keeps the earlier log contents across runs.
                 using (StreamWriter writer = new StreamWriter(Path.Combine(sErrLogDir, ToSafeFileName(sFileName)), true))
@@ -574,9 +572,7 @@ namespace IxteDor
         /// </summary>
         private void MakeTimeLedgerEntryFile(string sOutDir, string strAPIKey)
         {
-            StringBuilder sbTextForFile = new StringBuilder();
             int intEntryNo = 0;
-            string strLine = string.Empty;
             try
             {
                 DataTable dtLedgerEntry = wsAPI.GetTimeLedgerEntry(strAPIKey).Tables[0];
@@ -640,9 +636,7 @@ namespace IxteDor
         /// </summary>
         private void MakeJobLedgerEntryFile(string sOutDir, string strAPIKey)
         {
-            StringBuilder sbTextForFile = new StringBuilder();
             int intEntryNo = 0;
-            string strLine = string.Empty;
             try
             {
                 DataTable dtLedgerEntry = wsAPI.GetJobLedgerEntry(strAPIKey).Tables[0];
@@ -736,8 +730,6 @@ namespace IxteDor
                 {
                     Directory.CreateDirectory(sErrLogDir);
                 }
-                DateTime dtTime = DateTime.Now;
-                string sTime = dtTime.ToString();
                 string sFileName = "otherserror.csv";
                 using (StreamWriter writer = new StreamWriter(Path.Combine(sErrLogDir, ToSafeFileName(sFileName)), true))
                 {
