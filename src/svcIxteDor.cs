@@ -40,7 +40,6 @@ namespace IxteDor
         public static string sErrorLogEmail = string.Empty;
 
         private System.Timers.Timer m_mainTimer = null;
-        private bool m_timerTaskSuccess = false;
 
         #endregion
 
@@ -67,8 +66,6 @@ namespace IxteDor
                 // the Elapsed handler restarts it after each run.
                 m_mainTimer.AutoReset = false;
                 m_mainTimer.Start();
-
-                m_timerTaskSuccess = false;
             }
             catch (Exception exc)
             {
@@ -118,12 +115,9 @@ namespace IxteDor
                 {
                     MakeOutboxFiles(sOutboxDirectory, sExport);
                 }
-
-                m_timerTaskSuccess = true;
             }
             catch (Exception exc)
             {
-                m_timerTaskSuccess = false;
                 // A System.Timers.Timer swallows an exception thrown here, so it is logged instead.
                 WriteOthersErrorsToLog(sErrorLogDirectory, "***Timer Elapsed--> " + exc.Message + "***");
             }
@@ -136,7 +130,6 @@ namespace IxteDor
                     // Restarting here, rather than through AutoReset, times the next run from the
                     // end of this one.
                     m_mainTimer.Start();
-                    m_timerTaskSuccess = false;
                 }
             }
         }
